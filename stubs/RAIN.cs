@@ -34,22 +34,16 @@ namespace RAIN.Core
     public class AI
     {
         public GameObject Body;
-        public WorkingMemory WorkingMemory = new WorkingMemory();
+        public WorkingMemory WorkingMemory = new();
     }
 
     public class WorkingMemory
     {
-        private readonly Dictionary<string, object> items = new Dictionary<string, object>();
+        private readonly Dictionary<string, object> items = new();
 
-        public T GetItem<T>(string name)
-        {
-            return (T)items[name];
-        }
+        public T GetItem<T>(string name) => (T)items[name];
 
-        public void SetItem(string name, object value)
-        {
-            items[name] = value;
-        }
+        public void SetItem(string name, object value) => items[name] = value;
     }
 }
 

@@ -1,5 +1,4 @@
 // Stand-in for the Unity engine: only the members that src/, the start and the tests call.
-using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -7,28 +6,16 @@ namespace UnityEngine;
 
 public struct Vector3
 {
-    public float x;
-    public float y;
-    public float z;
+    public float x, y, z;
 
-    public Vector3(float x, float y, float z)
-    {
-        this.x = x;
-        this.y = y;
-        this.z = z;
-    }
-
-    public static float Distance(Vector3 a, Vector3 b)
-    {
-        return MathF.Sqrt((a.x - b.x) * (a.x - b.x) + (a.y - b.y) * (a.y - b.y) + (a.z - b.z) * (a.z - b.z));
-    }
+    public static float Distance(Vector3 a, Vector3 b) => new System.Numerics.Vector3(a.x - b.x, a.y - b.y, a.z - b.z).Length();
 }
 
 public class GameObject
 {
     // Find gives the object made last under a name.
-    private static readonly Dictionary<string, GameObject> made = new Dictionary<string, GameObject>();
-    internal readonly List<object> components = new List<object>();
+    private static readonly Dictionary<string, GameObject> made = new();
+    internal readonly List<object> components = new();
     public string name;
     public Transform transform;
 
@@ -42,10 +29,7 @@ public class GameObject
 
     public GameObject gameObject => this;
 
-    public static GameObject Find(string name)
-    {
-        return made.GetValueOrDefault(name);
-    }
+    public static GameObject Find(string name) => made.GetValueOrDefault(name);
 
     public T AddComponent<T>() where T : new()
     {
@@ -54,41 +38,26 @@ public class GameObject
         return component;
     }
 
-    public T GetComponent<T>()
-    {
-        return components.OfType<T>().FirstOrDefault();
-    }
+    public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
 }
 
 public class Transform
 {
     public Vector3 position;
     public GameObject gameObject;
-    private readonly List<Transform> children = new List<Transform>();
+    private readonly List<Transform> children = new();
 
-    public void SetParent(Transform parent)
-    {
-        parent.children.Add(this);
-    }
+    public void SetParent(Transform parent) => parent.children.Add(this);
 
-    // The object's own first, then its children's, depth first.
-    public T[] GetComponentsInChildren<T>()
-    {
-        return gameObject.components.OfType<T>().Concat(children.SelectMany(child => child.GetComponentsInChildren<T>())).ToArray();
-    }
+    // Own first, then the children's, depth first.
+    public T[] GetComponentsInChildren<T>() => gameObject.components.OfType<T>().Concat(children.SelectMany(child => child.GetComponentsInChildren<T>())).ToArray();
 }
 
 public class Animator
 {
-    private readonly Dictionary<string, float> floats = new Dictionary<string, float>();
+    private readonly Dictionary<string, float> floats = new();
 
-    public void SetFloat(string name, float value)
-    {
-        floats[name] = value;
-    }
+    public void SetFloat(string name, float value) => floats[name] = value;
 
-    public float GetFloat(string name)
-    {
-        return floats[name];
-    }
+    public float GetFloat(string name) => floats[name];
 }
