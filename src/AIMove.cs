@@ -21,7 +21,6 @@ public class AIMove : RAINAction
     /// </summary>
     public override ActionResult Execute(RAIN.Core.AI ai)
     {
-        #region snippet_CalculateMovementDirection
         // calculate the direction to move
         if (ai.WorkingMemory.GetItem<Vector3>("Target").x <  ai.Body.transform.position.x) {
             // When the target is to the left, turn 180 and use a negative speed.
@@ -31,7 +30,6 @@ public class AIMove : RAINAction
             ai.Body.gameObject.GetComponent<Animator>().SetFloat("Rotation", 0);
             ai.Body.gameObject.GetComponent<Animator>().SetFloat("Speed", 1);
         }
-        #endregion
         return ActionResult.SUCCESS;
     }
 
